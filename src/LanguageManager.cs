@@ -80,6 +80,9 @@ public class LanguageManager
             {
                 string linecontent = stringReader.ReadLine();
                 string[] linecontentItem = linecontent.Split(' ');
+                // A blank line or a key with no text holds no entry.
+                if (linecontentItem.Length < 2)
+                    continue;
                 //  替换换行符，否则读取的还是\n两个字符，并非是换行符
                 linecontentItem[1] = linecontentItem[1].Replace("\\n", "\n");
                 // Add throws if a key appears twice in the file.
